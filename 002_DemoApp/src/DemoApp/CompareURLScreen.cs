@@ -79,11 +79,13 @@ namespace DemoApp
             // list_OldUrls
             // 
             this.list_OldUrls.Dock = DockStyle.Fill;
+            this.list_OldUrls.IntegralHeight = false;
             this.list_OldUrls.Name = "list_OldUrls";
             // 
             // list_NewUrls
             // 
             this.list_NewUrls.Dock = DockStyle.Fill;
+            this.list_NewUrls.IntegralHeight = false;
             this.list_NewUrls.Name = "list_NewUrls";
             // 
             // CompareURLScreen

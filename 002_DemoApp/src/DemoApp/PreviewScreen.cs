@@ -58,6 +58,7 @@ namespace DemoApp
             // list_Urls
             // 
             this.list_Urls.Dock = DockStyle.Fill;
+            this.list_Urls.IntegralHeight = false;
             this.list_Urls.Name = "list_Urls";
             // 
             // PreviewScreen

@@ -28,6 +28,7 @@ namespace DemoApp
             }
             GlobalData.getInstance().AllURLs.Add(address);
             list_Steps.Items.Add(address);
+            txt_Address.Clear();
         }
 
         private void btn_New_Click(object sender, EventArgs e)
