@@ -155,15 +155,17 @@ namespace DemoApp
             // 
             // txt_SequenceName
             // 
-            this.txt_SequenceName.Anchor = AnchorStyles.Left;
+            this.txt_SequenceName.Anchor = AnchorStyles.Left | AnchorStyles.Right;
             this.txt_SequenceName.Name = "txt_SequenceName";
-            this.txt_SequenceName.Size = new Size(300, 20);
             // 
             // txt_PollInterval
             // 
-            this.txt_PollInterval.Anchor = AnchorStyles.Left;
+            this.txt_PollInterval.Anchor = AnchorStyles.Left | AnchorStyles.Right;
             this.txt_PollInterval.Name = "txt_PollInterval";
-            this.txt_PollInterval.Size = new Size(60, 20);
+            // 
+            // lbl_StatusText
+            // 
+            this.lbl_StatusText.Anchor = AnchorStyles.Top | AnchorStyles.Left;
             // 
             // loadingAnimationControl1
             // 
@@ -178,8 +180,8 @@ namespace DemoApp
             // 
             this.AutoScaleDimensions = new SizeF(6F, 13F);
             this.AutoScaleMode = AutoScaleMode.Font;
-            this.Controls.Add(this.loadingAnimationControl1);
             this.Controls.Add(this.tableLayoutPanel1);
+            this.Controls.Add(this.loadingAnimationControl1);
             this.Name = "EvsavoSaveComponent";
             this.Size = new Size(759, 457);
             this.tableLayoutPanel1.ResumeLayout(false);

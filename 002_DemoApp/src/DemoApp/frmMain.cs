@@ -29,6 +29,7 @@ namespace DemoApp
             GlobalData.getInstance().AllURLs.Add(address);
             list_Steps.Items.Add(address);
             txt_Address.Clear();
+            txt_Address.Focus();
         }
 
         private void btn_New_Click(object sender, EventArgs e)
