@@ -30,6 +30,13 @@ namespace DemoApp.Tests
             return (UserControl)Ui.Field<Panel>(wizard, "holderPanel").Controls[0];
         }
 
+        static void ToSavePage(PreviewWizard wizard)
+        {
+            Ui.Click(wizard, "btn_Next");
+            Ui.PumpUntil(() => Ui.Field<ComboBox>(Page(wizard), "cmb_PrimaryLocations").Items.Count > 0);
+            Ui.Click(wizard, "btn_Next");
+        }
+
         static string Text(object owner, string label)
         {
             return Ui.Field<Label>(owner, label).Text;
@@ -85,9 +92,7 @@ namespace DemoApp.Tests
         {
             using (PreviewWizard wizard = OpenWizard(1, "http://shop.test/"))
             {
-                Ui.Click(wizard, "btn_Next");
-                Ui.PumpUntil(() => Ui.Field<ComboBox>(Page(wizard), "cmb_PrimaryLocations").Items.Count > 0);
-                Ui.Click(wizard, "btn_Next");
+                ToSavePage(wizard);
                 EvsavoSaveComponent save = (EvsavoSaveComponent)Page(wizard);
                 Ui.Field<TextBox>(save, "txt_PollInterval").Text = "5";
                 Assert.Equal(new[] { "Please enter a name for the transaction" },
@@ -106,9 +111,7 @@ namespace DemoApp.Tests
         {
             using (PreviewWizard wizard = OpenWizard(1, "http://shop.test/"))
             {
-                Ui.Click(wizard, "btn_Next");
-                Ui.PumpUntil(() => Ui.Field<ComboBox>(Page(wizard), "cmb_PrimaryLocations").Items.Count > 0);
-                Ui.Click(wizard, "btn_Next");
+                ToSavePage(wizard);
                 Assert.IsType<EvsavoSaveComponent>(Page(wizard));
                 Ui.Click(wizard, "btn_Back");
                 Assert.IsType<LocationsUserControl>(Page(wizard));
