@@ -88,13 +88,8 @@ namespace DemoApp.Tests
             {
                 form.Controls.Add(page);
                 form.Show();
-                List<string> messages = Ui.WithMessageBoxes(() =>
-                {
-                    page.LoadLocations();
-                    Ui.PumpUntil(() => Application.OpenForms.Count > 1, 5000);
-                    Ui.PumpUntil(() => Application.OpenForms.Count == 1, 5000);
-                });
-                Assert.Equal(new[] { "Not able to Populate Locations. Please contact support" }, messages);
+                Assert.Equal(new[] { "Not able to Populate Locations. Please contact support" },
+                    Ui.WithMessageBoxes(page.LoadLocations, null, true));
             }
         }
 

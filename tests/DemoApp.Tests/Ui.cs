@@ -40,9 +40,10 @@ namespace DemoApp.Tests
 
         /// <summary>
         /// Runs the action while a timer on this thread closes each message box that comes up
-        /// and then calls onTick; gives the texts of the message boxes.
+        /// and then calls onTick; gives the texts of the message boxes. With waitForOne, it goes on
+        /// pumping after the action until one has come up.
         /// </summary>
-        public static List<string> WithMessageBoxes(Action action, Action onTick = null)
+        public static List<string> WithMessageBoxes(Action action, Action onTick = null, bool waitForOne = false)
         {
             List<string> texts = new List<string>();
             using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 })
@@ -61,6 +62,10 @@ namespace DemoApp.Tests
                 };
                 timer.Start();
                 action();
+                if (waitForOne)
+                {
+                    PumpUntil(() => texts.Count > 0);
+                }
             }
             return texts;
         }

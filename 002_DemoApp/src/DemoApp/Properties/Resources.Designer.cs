@@ -9,8 +9,6 @@ namespace DemoApp.Properties {
         
         private static global::System.Resources.ResourceManager resourceMan;
         
-        private static global::System.Globalization.CultureInfo resourceCulture;
-        
         internal Resources() {
         }
         
@@ -25,7 +23,7 @@ namespace DemoApp.Properties {
         
         internal static global::System.Drawing.Icon evsavo {
             get {
-                return ((global::System.Drawing.Icon)(ResourceManager.GetObject("evsavo", resourceCulture)));
+                return ((global::System.Drawing.Icon)(ResourceManager.GetObject("evsavo")));
             }
         }
     }
