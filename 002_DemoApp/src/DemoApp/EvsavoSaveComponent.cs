@@ -46,7 +46,8 @@ namespace DemoApp
         public bool isDataValid()
         {
             int pollInterval;
-            if (String.IsNullOrEmpty(txt_SequenceName.Text.Trim()))
+            String sequenceName = txt_SequenceName.Text.Trim();
+            if (sequenceName.Length == 0)
             {
                 MessageBox.Show("Please enter a name for the transaction");
                 return false;
@@ -56,7 +57,7 @@ namespace DemoApp
                 MessageBox.Show("Please enter the poll interval in minutes, a whole number above 0");
                 return false;
             }
-            GlobalData.getInstance().SaveSequenceName = txt_SequenceName.Text.Trim();
+            GlobalData.getInstance().SaveSequenceName = sequenceName;
             GlobalData.getInstance().PollInterval = pollInterval;
             return true;
         }
