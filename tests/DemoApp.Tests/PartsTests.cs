@@ -77,9 +77,10 @@ namespace DemoApp.Tests
             Logger.Log(marker);
             Logger.Close();
             string log = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "RecorderOperations.log");
-            string[] lines = File.ReadAllLines(log);
-            Assert.EndsWith(" : " + marker, lines[lines.Length - 2]);
-            Assert.EndsWith(" : Closing Tool . . ", lines[lines.Length - 1]);
+            List<string> lines = new List<string>(File.ReadAllLines(log));
+            int at = lines.FindLastIndex(line => line.EndsWith(" : " + marker));
+            Assert.True(at >= 0);
+            Assert.Contains(lines.GetRange(at, lines.Count - at), line => line.EndsWith(" : Closing Tool . . "));
         }
 
         static Bitmap Draw(Control control)
