@@ -159,5 +159,17 @@ namespace DemoApp.Tests
                     GeneralUtils.getInstance().GetUrlsForTransaction(id).ToArray());
             }
         }
+
+        [Fact]
+        public void WithoutAServerTheUpdatePageSaysSoAndCanBeUsedAgain()
+        {
+            server.Use(ServerFixture.FreePort());
+            using (PreviewWizard wizard = OpenWizard(2, "http://new.test/"))
+            {
+                Assert.Equal(new[] { "Error while fetching Transaction Names for User " },
+                    Ui.WithMessageBoxes(() => Ui.Click(wizard, "btn_Next"), null, true));
+                Assert.True(Ui.PumpUntil(() => Ui.Field<ComboBox>(Page(wizard), "cmb_TransNames").Enabled));
+            }
+        }
     }
 }

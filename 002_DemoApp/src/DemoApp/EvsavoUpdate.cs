@@ -96,9 +96,8 @@ namespace DemoApp
                 }
                 cmb_TransNames.SelectedIndex = 0;
 
-                // The busy animation started by startTransactionNameLoading is only cleared here.
-                // If the fetch returns null or throws, the overlay stays up and the controls stay
-                // disabled.
+                // The busy animation started by startTransactionNameLoading is cleared here, or by
+                // loadTransactionNames when the fetch returns null or throws.
                 stopLoading();
             } ;
             // The worker thread calls this method, so the control changes are marshalled onto the
@@ -124,6 +123,7 @@ namespace DemoApp
                 {
                     MessageBox.Show("Error while fetching Transaction Names for User ");
                     Logger.Log("EvsavoUpdate :: loadTransactionNames :: Error while fetching Transaction Names for User");
+                    stopLoading();
                     return;
                 }
                 populateTransactionNames(res);
@@ -131,6 +131,8 @@ namespace DemoApp
             catch (Exception e)
             {
                 Logger.Log("EvsavoUpdate :: loadTransactionNames :: Exception = " + e.Message);
+                MessageBox.Show("Error while fetching Transaction Names for User ");
+                stopLoading();
             }
 
         }
@@ -225,9 +227,17 @@ namespace DemoApp
             }
             catch (Exception ex)
             {
-                // This catch runs on the worker thread, and it sets the label directly without
-                // marshalling. The busy animation is not stopped on this path.
-                lbl_StatusText.Text = "Error occurred : " + ex.Message;
+                // This catch runs on the worker thread, so the label and the busy animation are
+                // handled on the UI thread, as in the delegate above.
+                MethodInvoker mi = delegate
+                {
+                    stopLoading();
+                    lbl_StatusText.Text = "Error occurred : " + ex.Message;
+                };
+                if (this.InvokeRequired)
+                    this.BeginInvoke(mi);
+                else
+                    mi.Invoke();
                 Logger.addTragedyString("Error Message : " + ex.Message);
                 Logger.addTragedyString("StackTrace : " + ex.StackTrace);
             }
@@ -347,6 +357,12 @@ namespace DemoApp
         /// </summary>
         public void stopLoading()
         {
+            // loadTransactionNames calls this from its worker thread when the fetch fails.
+            if (this.InvokeRequired)
+            {
+                this.BeginInvoke(new MethodInvoker(stopLoading));
+                return;
+            }
             this.Controls.SetChildIndex(tableLayoutPanel1, 0);
             loadingAnimationControl1.AnimationControl.stop();
             disableScreenControls(true);
