@@ -103,6 +103,8 @@ namespace DemoApp
                 else
                 {
                     Logger.Log("LocationUserControl :: populateLocations :: Not able to Populate Locations");
+                    this.Controls.SetChildIndex(tableLayoutPanel1, 0);
+                    loadingAnimationControl1.AnimationControl.stop();
                     MessageBox.Show("Not able to Populate Locations. Please contact support");
                 }
             };

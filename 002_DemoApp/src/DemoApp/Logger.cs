@@ -68,8 +68,8 @@ namespace DemoApp
         {
             try
             {
-                // The file is opened only on the first call, so the session banner is written once
-                // per process run, before the first message.
+                // The file is opened on the first call and on the first call after Close, and the
+                // session banner is written each time, before the message.
                 if (sw == null)
                 {
                     string executablePath = Application.ExecutablePath;
@@ -102,6 +102,8 @@ namespace DemoApp
                 if (sw != null)
                 {
                     sw.Close();
+                    // A later Log opens the file again.
+                    sw = null;
                 }
             }
             catch (IOException ex)

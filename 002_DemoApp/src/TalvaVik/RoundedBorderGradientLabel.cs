@@ -85,6 +85,7 @@ namespace TalvaVik
                 LinearGradientBrush brush = new LinearGradientBrush(new Rectangle(0, 0, Width, Height), this.topColor,
                     this.bottomColor, this.mode);
                 g.FillRectangle(brush, rect);
+                brush.Dispose();
             }
             else
             {

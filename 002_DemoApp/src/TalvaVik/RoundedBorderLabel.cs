@@ -167,6 +167,8 @@ namespace TalvaVik
             // The control is clipped to this outline, so the corner pixels outside it are neither
             // drawn nor hit-tested.
             this.Region = new System.Drawing.Region(path);
+            path.Dispose();
+            pen.Dispose();
         }
     }
 }

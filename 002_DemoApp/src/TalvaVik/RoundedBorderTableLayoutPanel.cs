@@ -197,6 +197,7 @@ namespace TalvaVik
             // The Region is taken from the size at paint time, so a resize takes effect once the
             // panel is repainted.
             this.Region = new System.Drawing.Region(path);
+            path.Dispose();
 
             // The gradient spans the whole client area and paints over whatever base.OnPaint drew.
             // Only the part inside the Region is visible, and a zero-sized panel makes the brush
@@ -207,7 +208,9 @@ namespace TalvaVik
                 LinearGradientBrush brush = new LinearGradientBrush(new Rectangle(0, 0, Width, Height), this.topColor,
                     this.bottomColor, this.gradientMode);
                 canvas.FillRectangle(brush, rect);
+                brush.Dispose();
             }
+            pen.Dispose();
         }        
     }
 }
