@@ -51,12 +51,11 @@ namespace DemoApp {
                     int hmod = LoadLibrary(myFolder + "/ComUtilities.dll");
                     if (hmod > 0)
                     {
-                        IntPtr dllregisterRegister = IntPtr.Zero;
-                        dllregisterRegister = GetProcAddress(hmod, "DllRegisterServer");
+                        IntPtr dllRegisterServer = GetProcAddress(hmod, "DllRegisterServer");
                         // Calls DllRegisterServer directly to register the COM library in-process;
                         // the returned HRESULT is not checked.
-                        DllRegUnRegAPI dllRegister = (DllRegUnRegAPI)Marshal.GetDelegateForFunctionPointer(dllregisterRegister, typeof(DllRegUnRegAPI));
-                        uint hResult = dllRegister();
+                        DllRegUnRegAPI dllRegister = (DllRegUnRegAPI)Marshal.GetDelegateForFunctionPointer(dllRegisterServer, typeof(DllRegUnRegAPI));
+                        dllRegister();
                     }
                     else
                     {
@@ -73,23 +72,21 @@ namespace DemoApp {
             }
 
 
-            // read command line arguments;
-            string[] cmd = args;
             // Two arguments give host and port; three add a scope. Any other count falls through
             // to the public defaults below.
-            if (cmd.Length == 2 || cmd.Length == 3)
+            if (args.Length == 2 || args.Length == 3)
             {
                                            
-                Debug.WriteLine("Number of arguments is : " + cmd.Length);
-                Console.WriteLine("Number of argument is : " + cmd.Length);
-                if (cmd.Length == 2)
+                Debug.WriteLine("Number of arguments is : " + args.Length);
+                Console.WriteLine("Number of argument is : " + args.Length);
+                if (args.Length == 2)
                 {
-                    String strHostName = cmd[0].ToString();
+                    String strHostName = args[0];
                     try
                     {
                         // A non-numeric or out-of-range port throws; the message is shown and the
                         // host is left unset, yet the app still runs.
-                        int iPortNo = Convert.ToInt32(cmd[1].ToString());
+                        int iPortNo = Convert.ToInt32(args[1]);
                         GlobalData.getInstance().HostName = strHostName;
                         GlobalData.getInstance().PortNo = iPortNo;
                         
@@ -100,13 +97,13 @@ namespace DemoApp {
                         System.Windows.Forms.MessageBox.Show("Exception : " + ex.Message);
                     }
                 }
-                else if (cmd.Length == 3)
+                else if (args.Length == 3)
                 {
-                    String strHostName = cmd[0].ToString();
-                    String strScope = cmd[2].ToString();
+                    String strHostName = args[0];
+                    String strScope = args[2];
                     try
                     {
-                        int iPortNo = Convert.ToInt32(cmd[1].ToString());
+                        int iPortNo = Convert.ToInt32(args[1]);
                         GlobalData.getInstance().HostName = strHostName;
                         GlobalData.getInstance().PortNo = iPortNo;
                         GlobalData.getInstance().ScopeEvsavo = strScope; //to be given by the ui app
