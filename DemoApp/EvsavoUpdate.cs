@@ -389,8 +389,7 @@ namespace DemoApp
 
             if (cmb_TransNames.SelectedItem is SequenceData)
             {
-                SequenceData seqData = (SequenceData)cmb_TransNames.SelectedItem;
-                selectedData = seqData;
+                selectedData = (SequenceData)cmb_TransNames.SelectedItem;
                 // Steps are loaded off the UI thread, but no busy animation is started for this
                 // fetch.
                 Thread t = new Thread(loadURLsForTransaction);
@@ -418,8 +417,7 @@ namespace DemoApp
 
             if (cmb_TransNames.SelectedItem is SequenceData)
             {
-                SequenceData seqData = (SequenceData)cmb_TransNames.SelectedItem;
-                selectedData = seqData;
+                selectedData = (SequenceData)cmb_TransNames.SelectedItem;
             }
         }
 

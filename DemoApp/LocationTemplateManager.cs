@@ -20,18 +20,16 @@ namespace DemoApp
         {
             if (table != null)
             {
-                ICollection key = table.Keys;
-                foreach (Object k in key)
+                foreach (Object k in table.Keys)
                 {
                     if (k.Equals("locations"))
                     {
                         ArrayList locationsList = (ArrayList)table["locations"];
                         foreach (var value in locationsList)
                         {
-                            Object mapObject = value;
                             LocationTemplate locationTemplate = new LocationTemplate();
                             locationTemplate.locationtype = "locations";
-                            Hashtable locationTable = (Hashtable)mapObject;
+                            Hashtable locationTable = (Hashtable)value;
                             locationTemplate.DisplayName = locationTable["display_name"].ToString();
                             locationTemplate.CountryName = locationTable["country_name"].ToString();
                             locationTemplate.CityName = locationTable["city_name"].ToString();
@@ -49,10 +47,9 @@ namespace DemoApp
                         ArrayList onpremise_pollersList = (ArrayList)table["onpremise_pollers"];
                         foreach (var value in onpremise_pollersList)
                         {
-                            Object mapObject = value;
                             LocationTemplate locationTemplate = new LocationTemplate();
                             locationTemplate.locationtype = "onpremise_pollers";
-                            Hashtable locationTable = (Hashtable)mapObject;
+                            Hashtable locationTable = (Hashtable)value;
                             locationTemplate.DisplayName = locationTable["display_name"].ToString();
                             locationTemplate.LocationId = locationTable["location_id"].ToString();
                             locationTemplates[locationTemplate.LocationId] = locationTemplate;

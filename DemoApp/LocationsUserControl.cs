@@ -46,9 +46,7 @@ namespace DemoApp
         {
             get
             {
-                String returnValue = "";
-                returnValue=lbl_prilocationname.Text;
-                return returnValue;
+                return lbl_prilocationname.Text;
             }
         }
 
@@ -56,8 +54,7 @@ namespace DemoApp
         {
             get
             {
-                ArrayList returnValue = secondayLocationTree1.getLocations();
-                return returnValue;
+                return secondayLocationTree1.getLocations();
             }
         }
 
@@ -65,8 +62,7 @@ namespace DemoApp
         {
             get
             {
-                String returnValue = lbl_seclocations.Text;
-                return returnValue;
+                return lbl_seclocations.Text;
             }
         }
         public LocationsUserControl()
