@@ -1,7 +1,6 @@
 using System.Drawing;
 using System.Windows.Forms;
 using System.Drawing.Drawing2D;
-using System.Drawing.Imaging;
 
 namespace TalvaVik
 {
@@ -83,9 +82,6 @@ namespace TalvaVik
             // The text is drawn first. The Region set below clips later paints, not this one, so a
             // changed shape shows from the next repaint.
             base.OnPaint(e);
-            Graphics canvas = e.Graphics;
-
-            Pen pen = new Pen(Color.Black);
 
             int h = this.Height;
             int w = this.Width;
@@ -132,7 +128,7 @@ namespace TalvaVik
             {
                 // Sweeps from the top (-90) back to the left (-180), so the figure runs
                 // counter-clockwise and each arc ends where the next line starts.
-                path.AddArc(new Rectangle(0, 0, (int)topLeftCircleRadius, (int)topLeftCircleRadius), -90, -90);
+                path.AddArc(new Rectangle(0, 0, topLeftCircleRadius, topLeftCircleRadius), -90, -90);
             }
 
 
@@ -140,7 +136,7 @@ namespace TalvaVik
 
             if (bottomLeftRound)
             {
-                path.AddArc(new Rectangle(0, h - bottomLeftCircleRadius, (int)bottomLeftCircleRadius, (int)bottomLeftCircleRadius), 180, -90);
+                path.AddArc(new Rectangle(0, h - bottomLeftCircleRadius, bottomLeftCircleRadius, bottomLeftCircleRadius), 180, -90);
             }
 
             path.AddLine(new Point(p5, p6), new Point(p7, p8));
@@ -148,15 +144,15 @@ namespace TalvaVik
             if (bottomRightRound)
             {
                 path.AddArc(new Rectangle(w - bottomRightCircleRadius, h - bottomRightCircleRadius,
-                    (int)bottomRightCircleRadius, (int)bottomRightCircleRadius), -270, -90);
+                    bottomRightCircleRadius, bottomRightCircleRadius), -270, -90);
             }
 
             path.AddLine(new Point(p9, p10), new Point(p11, p12));
 
             if (topRightRound)
             {
-                path.AddArc(w - topRightCircleRadius, 0, (int)topRightCircleRadius,
-                (int)topRightCircleRadius, 0, -90);
+                path.AddArc(w - topRightCircleRadius, 0, topRightCircleRadius,
+                topRightCircleRadius, 0, -90);
             }
 
             path.AddLine(new Point(p13, p14), new Point(p15, p16));
@@ -168,7 +164,6 @@ namespace TalvaVik
             // drawn nor hit-tested.
             this.Region = new System.Drawing.Region(path);
             path.Dispose();
-            pen.Dispose();
         }
     }
 }

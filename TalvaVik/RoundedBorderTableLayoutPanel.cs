@@ -1,7 +1,6 @@
 using System.Drawing;
 using System.Windows.Forms;
 using System.Drawing.Drawing2D;
-using System.Drawing.Imaging;
 namespace TalvaVik
 {
     /// <summary>
@@ -119,8 +118,6 @@ namespace TalvaVik
             base.OnPaint(e);
             Graphics canvas = e.Graphics;
 
-            Pen pen = new Pen(Color.Black);
-
             int h = this.Height;
             int w = this.Width;
 
@@ -163,7 +160,7 @@ namespace TalvaVik
             {
                 // The arcs are added in counter-clockwise order with negative sweeps so each one
                 // joins the line before it without a crossing segment.
-                path.AddArc(new Rectangle(0, 0, (int)topLeftCircleRadius, (int)topLeftCircleRadius), -90, -90);
+                path.AddArc(new Rectangle(0, 0, topLeftCircleRadius, topLeftCircleRadius), -90, -90);
             }
 
 
@@ -171,7 +168,7 @@ namespace TalvaVik
 
             if (bottomLeftRound)
             {
-                path.AddArc(new Rectangle(0, h - bottomLeftCircleRadius, (int)bottomLeftCircleRadius, (int)bottomLeftCircleRadius), 180, -90);
+                path.AddArc(new Rectangle(0, h - bottomLeftCircleRadius, bottomLeftCircleRadius, bottomLeftCircleRadius), 180, -90);
             }
 
             path.AddLine(new Point(p5, p6), new Point(p7, p8));
@@ -179,15 +176,15 @@ namespace TalvaVik
             if (bottomRightRound)
             {
                 path.AddArc(new Rectangle(w - bottomRightCircleRadius, h - bottomRightCircleRadius,
-                    (int)bottomRightCircleRadius, (int)bottomRightCircleRadius), -270, -90);
+                    bottomRightCircleRadius, bottomRightCircleRadius), -270, -90);
             }
 
             path.AddLine(new Point(p9, p10), new Point(p11, p12));
 
             if (topRightRound)
             {
-                path.AddArc(w - topRightCircleRadius, 0, (int)topRightCircleRadius,
-                (int)topRightCircleRadius, 0, -90);
+                path.AddArc(w - topRightCircleRadius, 0, topRightCircleRadius,
+                topRightCircleRadius, 0, -90);
             }
 
             path.AddLine(new Point(p13, p14), new Point(p15, p16));
@@ -210,7 +207,6 @@ namespace TalvaVik
                 canvas.FillRectangle(brush, rect);
                 brush.Dispose();
             }
-            pen.Dispose();
         }        
     }
 }
