@@ -1,7 +1,3 @@
-using System.Xml.Serialization;
-using System.Security.Cryptography;
-using System.Web;
-using csExWB;
 namespace DemoApp
 {
     #region Location Template class

@@ -1,7 +1,5 @@
 using System;
 using System.Drawing;
-using System.Drawing.Printing;
-using System.IO.Ports;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using csExWB;
@@ -273,7 +271,6 @@ namespace DemoApp
         /// </summary>
         private void btn_Cancel_Click(object sender, EventArgs e)
         {
-            String label = btn_Cancel.Text;
             if (btn_Cancel.Tag.Equals("Cancel"))
             {
                 cancel = true;
@@ -288,7 +285,6 @@ namespace DemoApp
         /// </summary>
         private void PreviewWizard_FormClosing(object sender, FormClosingEventArgs e)
         {
-            String label = btn_Cancel.Text;
             if (btn_Cancel.Tag.Equals("Cancel"))
             {
                 cancel = true;
