@@ -34,7 +34,7 @@ namespace DemoApp
             TransactionRecorder = 3
         }
 
-        private enum ActionType
+        internal enum ActionType
         {
             NewSequence = 1,
             Update = 2

@@ -41,20 +41,17 @@ namespace DemoApp
 
         private void btn_PreviewSave_Click(object sender, EventArgs e)
         {
-            showWizard(1);
+            showWizard(PreviewWizard.ActionType.NewSequence);
         }
 
         private void btn_Update_Click(object sender, EventArgs e)
         {
-            showWizard(2);
+            showWizard(PreviewWizard.ActionType.Update);
         }
 
-        /// <summary>
-        /// 1 saves a new transaction, 2 updates an existing one.
-        /// </summary>
-        private void showWizard(int actionCode)
+        private void showWizard(PreviewWizard.ActionType actionType)
         {
-            GlobalData.getInstance().ActionCode = actionCode;
+            GlobalData.getInstance().ActionCode = (int)actionType;
             using (PreviewWizard wizard = new PreviewWizard())
             {
                 wizard.ShowDialog(this);
